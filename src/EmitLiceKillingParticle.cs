@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class EmitLiceKillingParticle : Singleton<EmitLiceKillingParticle>
+{
+	public ParticleEmitter liceKillingParticles;
+
+	public void EmitTheParticles()
+	{
+		liceKillingParticles.Emit();
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class EmitShineParticles : Singleton<EmitShineParticles>
+{
+	public ParticleEmitter shineParticles;
+
+	public void EmitTheParticles()
+	{
+		shineParticles.Emit();
+	}
+}
