@@ -5,40 +5,45 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class GameManagerTests : IDisposable
+// Each test plays in a new washing scene, unloaded after it.
+public abstract class SceneTests : IDisposable
 {
-	private readonly GameObject managerObject = NewManager();
+	protected readonly WashingScene scene = new WashingScene(1);
 
-	private static GameObject NewManager()
+	protected void PlayUpTo(int step)
 	{
-		GameObject go = new GameObject("GameManager") { tag = "GameManager" };
-		go.AddComponent<GameManager>();
-		return go;
+		for (int i = 1; i <= step; i++)
+		{
+			scene.Play(i);
+		}
 	}
-
-	private GameManager Manager => managerObject.GetComponent<GameManager>();
 
 	public void Dispose()
 	{
-		UnityEngine.Object.Destroy(managerObject);
+		UnityEngine.Object.Destroy(scene.root);
+		UnityEngine.Object.Destroy(scene.managerObject);
 		GameManager.applicationIsQuitting = false;
 	}
+}
 
+public class GameManagerTests : SceneTests
+{
 	[Fact]
 	public void KeepsOneManagerWithItsCataloguesAndSchedulesTheReminder()
 	{
 		UnityLocalNotification.scheduled.Clear();
-		GameObject second = NewManager();
+		GameObject second = new GameObject("GameManager") { tag = "GameManager" };
+		second.AddComponent<GameManager>();
 		Time.Step(0);
 
 		Assert.True(second == null);
 		Assert.False(GameManager.applicationIsQuitting);
-		Assert.Same(Manager, Singleton<GameManager>.Instance);
-		Assert.Contains("Hair1", Manager.hairsDictionary.Keys);
-		Assert.Contains("AddOn1", Manager.addOnDictionary.Keys);
-		Assert.Contains("Glasses1", Manager.glassesDictionary.Keys);
-		Assert.False(Manager.characterDictionary["Girl1"].isLocked);
-		Assert.True(Manager.characterDictionary["Girl4"].isLocked);
+		Assert.Same(scene.manager, Singleton<GameManager>.Instance);
+		Assert.Contains("Hair1", scene.manager.hairsDictionary.Keys);
+		Assert.Contains("AddOn1", scene.manager.addOnDictionary.Keys);
+		Assert.Contains("Glasses1", scene.manager.glassesDictionary.Keys);
+		Assert.False(scene.manager.characterDictionary["Girl1"].isLocked);
+		Assert.True(scene.manager.characterDictionary["Girl4"].isLocked);
 		var reminder = Assert.Single(UnityLocalNotification.scheduled);
 		Assert.Equal(2222, reminder.Key);
 		Assert.Equal(28800, reminder.Value.delay);
@@ -48,7 +53,7 @@ public class GameManagerTests : IDisposable
 	[Fact]
 	public void DestroyingTheLastManagerQuits()
 	{
-		UnityEngine.Object.Destroy(managerObject);
+		UnityEngine.Object.Destroy(scene.managerObject);
 
 		Assert.True(GameManager.applicationIsQuitting);
 		Assert.Null(Singleton<GameManager>.Instance);
@@ -57,16 +62,13 @@ public class GameManagerTests : IDisposable
 	[Fact]
 	public void PauseHoldsAPendingInvokeUntilUnpaused()
 	{
-		GameObject bottle = new GameObject("Bottle");
-		bottle.transform.parent = managerObject.transform;
-		bottle.AddComponent<ApplyLicesLotion>().Invoke("DisableBottle", 1);
-
-		Manager.PauseGame();
+		WashingScene.Drop(scene.licesLotion, scene.antiLice);
+		scene.manager.PauseGame();
 		Time.Step(100);
-		Assert.True(bottle.activeSelf);
-		Manager.UnPauseGame();
+		Assert.False(scene.antiLiceDrop.gameObject.activeSelf);
+		scene.manager.UnPauseGame();
 		Time.Step(1);
-		Assert.False(bottle.activeSelf);
+		Assert.True(scene.antiLiceDrop.gameObject.activeSelf);
 	}
 
 	[Fact]
@@ -75,36 +77,33 @@ public class GameManagerTests : IDisposable
 		StringWriter output = new StringWriter();
 		TextWriter console = Console.Out;
 		Console.SetOut(output);
-		Manager.CharacterNumber = 3;
-		Manager.onUnlockCharacterClicked = true;
-		Manager.WatchVedio();
+		scene.manager.CharacterNumber = 3;
+		scene.manager.onUnlockCharacterClicked = true;
+		scene.manager.WatchVedio();
 		Console.SetOut(console);
 		Assert.Contains("No rewarded video", output.ToString());
-		Assert.True(Manager.characterDictionary["Girl3"].isLocked);
+		Assert.True(scene.manager.characterDictionary["Girl3"].isLocked);
 
-		Manager.WatchVedioSuccessfully();
-		Assert.False(Manager.characterDictionary["Girl3"].isLocked);
-		Assert.False(Manager.onUnlockCharacterClicked);
-		Manager.CharacterNumber = 2;
-		Manager.WatchVedioSuccessfully();
-		Assert.True(Manager.characterDictionary["Girl2"].isLocked);
+		scene.manager.WatchVedioSuccessfully();
+		Assert.False(scene.manager.characterDictionary["Girl3"].isLocked);
+		Assert.False(scene.manager.onUnlockCharacterClicked);
+		scene.manager.CharacterNumber = 2;
+		scene.manager.WatchVedioSuccessfully();
+		Assert.True(scene.manager.characterDictionary["Girl2"].isLocked);
 	}
 
 	[Fact]
-	public void AHeldItemSoundLoopsUntilStoppedAndNothingPlaysWhilePaused()
+	public void AHeldItemSoundLoopsUntilReleasedAndNothingPlaysWhilePaused()
 	{
-		SoundManager sound = managerObject.AddComponent<SoundManager>();
-		AudioSource loop = sound.inGameLoopSource = managerObject.AddComponent<AudioSource>();
-		sound.towelSound = new AudioClip { name = "Towel" };
-
-		Manager.isSoundPaused = true;
-		sound.PlayTowelSound();
-		Assert.False(loop.isPlaying);
-		Manager.isSoundPaused = false;
-		sound.PlayTowelSound();
-		Assert.True(loop.isPlaying && loop.loop);
-		Assert.Same(sound.towelSound, loop.clip);
-		sound.StopInGameLoop();
-		Assert.False(loop.isPlaying);
+		scene.Play(1);
+		scene.manager.isSoundPaused = true;
+		WashingScene.Press(scene.antiLiceDrop, true);
+		Assert.False(scene.loopSource.isPlaying);
+		scene.manager.isSoundPaused = false;
+		WashingScene.Press(scene.antiLiceDrop, true);
+		Assert.True(scene.loopSource.isPlaying && scene.loopSource.loop);
+		Assert.Equal("AntiLice", scene.loopSource.clip.name);
+		WashingScene.Press(scene.antiLiceDrop, false);
+		Assert.False(scene.loopSource.isPlaying);
 	}
 }
