@@ -37,10 +37,13 @@ public class UIDragObject : MonoBehaviour
 
 public class UITweener : MonoBehaviour
 {
-	public bool playingForward;
+	public void PlayForward()
+	{
+	}
 
-	public void PlayForward() => playingForward = true;
-	public void ResetToBeginning() => playingForward = false;
+	public void ResetToBeginning()
+	{
+	}
 }
 
 public class TweenPosition : UITweener

@@ -3,19 +3,25 @@ using Xunit;
 
 public class WashingTests : SceneTests
 {
+	// A bottle dropped on its target locks, its drop shows at 1 s and the bottle hides at 2 s.
+	private static void AssertTheBottleGivesItsDrop(MonoBehaviour bottle, GameObject drop, UITexture target)
+	{
+		WashingScene.Drop(bottle, target);
+		Assert.False(bottle.GetComponent<BoxCollider>().enabled);
+		Assert.False(bottle.GetComponent<UIDragObject>().enabled);
+		Time.Step(0.5f);
+		Assert.False(drop.activeSelf);
+		Time.Step(0.5f);
+		Assert.True(drop.activeSelf);
+		Assert.True(bottle.gameObject.activeSelf);
+		Time.Step(1);
+		Assert.False(bottle.gameObject.activeSelf);
+	}
+
 	[Fact]
 	public void TheLiceLotionBottleLocksOnItsTargetAndGivesItsDrop()
 	{
-		WashingScene.Drop(scene.licesLotion, scene.antiLice);
-		Assert.False(scene.licesLotion.GetComponent<BoxCollider>().enabled);
-		Assert.False(scene.licesLotion.GetComponent<UIDragObject>().enabled);
-		Time.Step(0.5f);
-		Assert.False(scene.antiLiceDrop.gameObject.activeSelf);
-		Time.Step(0.5f);
-		Assert.True(scene.antiLiceDrop.gameObject.activeSelf);
-		Assert.True(scene.licesLotion.gameObject.activeSelf);
-		Time.Step(1);
-		Assert.False(scene.licesLotion.gameObject.activeSelf);
+		AssertTheBottleGivesItsDrop(scene.licesLotion, scene.antiLiceDrop.gameObject, scene.antiLice);
 	}
 
 	[Fact]
@@ -108,13 +114,7 @@ public class WashingTests : SceneTests
 	public void TheConditionerBottleGivesItsDrop()
 	{
 		PlayUpTo(6);
-		WashingScene.Drop(scene.conditioner, scene.dummyConditioner);
-		Assert.False(scene.conditioner.GetComponent<BoxCollider>().enabled);
-		Time.Step(1);
-		Assert.True(scene.conditionerDrop.gameObject.activeSelf);
-		Assert.True(scene.conditioner.gameObject.activeSelf);
-		Time.Step(1);
-		Assert.False(scene.conditioner.gameObject.activeSelf);
+		AssertTheBottleGivesItsDrop(scene.conditioner, scene.conditionerDrop.gameObject, scene.dummyConditioner);
 	}
 
 	[Fact]
