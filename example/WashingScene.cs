@@ -191,10 +191,10 @@ public class WashingScene
 		Press(item, false);
 	}
 
-	// One stay a physics step, while the item is active, its collider on and its texture shown.
+	// One stay a physics step, while the item is active and its collider on.
 	public static void Hold(MonoBehaviour item, UITexture target, int steps)
 	{
-		for (int i = 0; i < steps && item.gameObject.activeInHierarchy && item.GetComponent<BoxCollider>().enabled && item.GetComponent<UITexture>().mainTexture != null; i++)
+		for (int i = 0; i < steps && item.gameObject.activeInHierarchy && item.GetComponent<BoxCollider>().enabled; i++)
 		{
 			item.gameObject.SendMessage("OnTriggerStay", target.GetComponent<BoxCollider>());
 			Time.Step(0.02f);

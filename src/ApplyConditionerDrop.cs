@@ -42,6 +42,7 @@ public class ApplyConditionerDrop : MonoBehaviour {
 			if (other.gameObject.GetComponent<UITexture>().alpha > 1f)
 			{
                 Singleton<SoundManager>.Instance.StopInGameLoop();
+				gameObject.GetComponent<BoxCollider>().enabled = false;
 				gameObject.GetComponent<UITexture>().mainTexture = null;
 				other.gameObject.GetComponent<TweenAlpha>().PlayForward();
 				// Deactivate runs a second later; the string must match the method name.

@@ -48,6 +48,7 @@ public class GameManager : Singleton<GameManager>
         if (GameObject.FindGameObjectsWithTag("GameManager").Length > 1)
         {
             GameObject.Destroy(gameObject);
+            return;
         }   
         else
         {
@@ -55,7 +56,7 @@ public class GameManager : Singleton<GameManager>
             GameObject.DontDestroyOnLoad(gameObject);
         }
 		#region dictionaries
-		// The item dictionaries are reloaded from DataProvider on every Awake.
+		// The kept manager loads the item dictionaries from DataProvider.
 		Singleton<GameManager>.Instance.isSoundPaused = false;
 		hairsDictionary = DataProvider.GetAddOnDictionary();
 

@@ -32,6 +32,7 @@ public class GameManagerTests : SceneTests
 	public void KeepsOneManagerWithItsCataloguesAndSchedulesTheReminder()
 	{
 		UnityLocalNotification.scheduled.Clear();
+		scene.manager.isSoundPaused = true;
 		GameObject second = new GameObject("GameManager") { tag = "GameManager" };
 		second.AddComponent<GameManager>();
 		Time.Step(0);
@@ -39,6 +40,7 @@ public class GameManagerTests : SceneTests
 		Assert.True(second == null);
 		Assert.False(GameManager.applicationIsQuitting);
 		Assert.Same(scene.manager, Singleton<GameManager>.Instance);
+		Assert.True(scene.manager.isSoundPaused);
 		Assert.Contains("Hair1", scene.manager.hairsDictionary.Keys);
 		Assert.Contains("AddOn1", scene.manager.addOnDictionary.Keys);
 		Assert.Contains("Glasses1", scene.manager.glassesDictionary.Keys);

@@ -121,11 +121,12 @@ public class WashingTests : SceneTests
 	public void TheConditionerDropRubbedFullShowsTheDryer()
 	{
 		PlayUpTo(7);
+		int shine = scene.shine.particleCount;
 		WashingScene.Rub(scene.conditionerDrop, scene.dummyConditioner);
 		Time.Step(1);
 		Assert.True(scene.dryer.gameObject.activeSelf);
 		Assert.False(scene.conditionerDrop.gameObject.activeSelf);
-		Assert.True(scene.shine.particleCount > 0);
+		Assert.Equal(shine + scene.shine.minEmission, scene.shine.particleCount);
 	}
 
 	[Fact]
